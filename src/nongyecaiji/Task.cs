@@ -445,5 +445,14 @@ namespace nongyecaiji
         {
             End();
         }
+        /// <summary>
+        /// 结束任务
+        /// </summary>
+        public void End()
+        {
+            _RunStatu = "已结束";
+            if (FinishTask != null)
+                FinishTask(this, new CloseTaskEventArgs(this));
+        }
     }
 }
