@@ -1,5 +1,9 @@
 using System;
 using System.Collections;
+using System.IO;
+using System.Text;
+using System.Text.RegularExpressions;
+using System.Threading;
 using System.Windows.Forms;
 using System.Net;
 using ICSharpCode.SharpZipLib.GZip;
@@ -209,6 +213,148 @@ namespace GatherNumber
             // This passes button11 as sender into button10's handler, so the same caution about
             // sender applies.
             button10_Click(sender, e);
+        }
+
+        /// <summary>
+        /// 用关键字在各搜索引擎中采集邮箱地址
+        /// </summary>
+        private void button1_Click(object sender, EventArgs e)
+        {
+            string szKey = textBox1.Text.Trim();
+            if (szKey == "")
+            {
+                toolStripStatusLabel1.Text = "请输入关键字";
+                return;
+            }
+            textBox2.Clear();
+            m_nFound = 0;
+            string szKeyCode = Uri.EscapeDataString(szKey);
+            lock (m_lock1)
+            {
+                m_htTable1.Clear();
+                m_queue1.Clear();
+                foreach (string szUrl in new string[] { m_szYahooUrl, m_szBaiDuUrl, m_szGoogleUrl, m_szYouDaoUrl, m_szSouSouUrl, m_szBingUrl, m_szSouGouUrl })
+                {
+                    m_queue1.Enqueue(szUrl.Replace("[关键字]", szKeyCode));
+                }
+            }
+            toolStripStatusLabel1.Text = "正在采集……";
+            toolStripStatusLabel2.Text = "0";
+            for (int i = 0; i < m_nThreadCount; i++)
+            {
+                Thread thread = new Thread(new ThreadStart(GatherEmail1));
+                thread.IsBackground = true;
+                thread.Start();
+            }
+        }
+
+        /// <summary>
+        /// 采集线程：从 m_queue1 取网址，抓取网页，把新的邮箱地址记入 m_htTable1
+        /// </summary>
+        private void GatherEmail1()
+        {
+            while (m_bRunning1)
+            {
+                string szUrl;
+                lock (m_lock1)
+                {
+                    if (m_queue1.Count == 0)
+                        break;
+                    szUrl = (string)m_queue1.Dequeue();
+                }
+                GatherOnePageEventArgs args = new GatherOnePageEventArgs();
+                args.Url = szUrl;
+                args.Emails = new ArrayList();
+                try
+                {
+                    foreach (Match match in Regex.Matches(GetHtml(szUrl), m_szEmailPattern1))
+                    {
+                        string szEmail = match.Groups["num"].Value;
+                        lock (m_lock1)
+                        {
+                            if (m_htTable1.ContainsKey(szEmail))
+                                continue;
+                            m_htTable1.Add(szEmail, szUrl);
+                        }
+                        args.Emails.Add(szEmail);
+                    }
+                }
+                catch (Exception ex)
+                {
+                    BeginInvoke1(delegate { toolStripStatusLabel1.Text = szUrl + " 采集失败：" + ex.Message; });
+                    continue;
+                }
+                BeginInvoke1(delegate { OnGatherOnePage(args); });
+            }
+            BeginInvoke1(delegate { toolStripStatusLabel1.Text = "采集完成，共 " + m_nFound + " 个邮箱地址"; });
+        }
+
+        /// <summary>
+        /// 用 HttpWebRequest 取网页（经默认代理），按响应指明的字符集读出文字，没有指明时用 UTF-8
+        /// </summary>
+        private string GetHtml(string szUrl)
+        {
+            HttpWebRequest request = (HttpWebRequest)WebRequest.Create(szUrl);
+            request.Timeout = 20000;
+            using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
+            {
+                Encoding encoding = response.ContentType.ToLower().Contains("charset=") ? Encoding.GetEncoding(response.CharacterSet) : Encoding.UTF8;
+                using (StreamReader reader = new StreamReader(response.GetResponseStream(), encoding))
+                {
+                    return reader.ReadToEnd();
+                }
+            }
+        }
+
+        /// <summary>
+        /// 在窗口线程上显示采集到一页的结果
+        /// </summary>
+        private void OnGatherOnePage(GatherOnePageEventArgs e)
+        {
+            foreach (string szEmail in e.Emails)
+            {
+                textBox2.AppendText(szEmail + Environment.NewLine);
+            }
+            m_nFound += e.Emails.Count;
+            toolStripStatusLabel1.Text = e.Url;
+            toolStripStatusLabel2.Text = m_nFound.ToString();
+        }
+
+        /// <summary>
+        /// 窗口关闭后不再交给窗口线程
+        /// </summary>
+        private void BeginInvoke1(MethodInvoker method)
+        {
+            if (!m_bClosing)
+                BeginInvoke(method);
+        }
+
+        /// <summary>
+        /// 保存采集到的邮箱地址，一行一个
+        /// </summary>
+        private void button10_Click(object sender, EventArgs e)
+        {
+            ArrayList list;
+            lock (m_lock1)
+            {
+                list = new ArrayList(m_htTable1.Keys);
+            }
+            if (list.Count == 0)
+            {
+                toolStripStatusLabel1.Text = "没有可保存的邮箱地址";
+                return;
+            }
+            if (saveFileDialog1.ShowDialog(this) != DialogResult.OK)
+                return;
+            list.Sort();
+            File.WriteAllLines(saveFileDialog1.FileName, (string[])list.ToArray(typeof(string)), Encoding.UTF8);
+            toolStripStatusLabel1.Text = "已保存 " + list.Count + " 个邮箱地址到 " + saveFileDialog1.FileName;
+        }
+
+        private void Form1_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            m_bClosing = true;
+            m_bRunning1 = false;
         }
     }
 }
