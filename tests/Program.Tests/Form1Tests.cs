@@ -55,6 +55,7 @@ namespace Program.Tests
             // 与 Program.Main 一样启动窗口
             m_thread = new Thread(delegate () { typeof(Form1).Assembly.EntryPoint.Invoke(null, null); });
             m_thread.SetApartmentState(ApartmentState.STA);
+            m_thread.IsBackground = true;
             m_thread.Start();
             WaitFor(() => Application.OpenForms.OfType<Form1>().Any(f => f.IsHandleCreated));
             m_form = Application.OpenForms.OfType<Form1>().First();
@@ -63,7 +64,7 @@ namespace Program.Tests
         public void Dispose()
         {
             m_form.Invoke((MethodInvoker)m_form.Close);
-            m_thread.Join();
+            m_thread.Join(30000);
         }
 
         internal static void WaitFor(Func<bool> condition)
