@@ -14,12 +14,19 @@ namespace nongyecaiji
     [Serializable]
     public partial class Task
     {
+        [field: NonSerialized]
         public event CloseTaskEventHandler FinishTask;
+        [field: NonSerialized]
         public event CloseTaskEventHandler StartTask;
+        [field: NonSerialized]
         public event SavedTaskEventHandler SaveTask;
+        [field: NonSerialized]
         public event GatherErrEventHandler GatherErr;
+        [field: NonSerialized]
         public event GatheredOneCompanyEventHandler GatheredOneCompany;
+        [field: NonSerialized]
         public event SaveOneCompanyEventHandle SaveOneCompany;
+        [field: NonSerialized]
         public event StartSaveEventHandle StartSave;
 
         /// <summary>

@@ -34,6 +34,9 @@ namespace Program.Tests
             postDatas.Add(new PostData("keyword", "农业"));
             task.UrlRule = new CompanyUrlRule("http://example.com/list?page=", "", "/company/", "\"",
                 System.Text.Encoding.GetEncoding(936), 1, 1, new PostData("page", 1, 1), postDatas);
+            // 保存前已有订阅者（如窗口）：订阅者不随任务保存
+            ArrayList before = new ArrayList();
+            task.FinishTask += delegate(object sender, CloseTaskEventArgs e) { before.Add(sender); };
 
             BinaryFormatter formatter = new BinaryFormatter();
             MemoryStream stream = new MemoryStream();
@@ -42,6 +45,7 @@ namespace Program.Tests
             Task loaded = (Task)formatter.Deserialize(stream);
 
             AssertEndRaisesFinishTaskOnce(loaded);
+            Assert.Empty(before);
         }
     }
 }
