@@ -281,12 +281,12 @@ namespace GatherNumber
                 }
                 catch (Exception ex)
                 {
-                    BeginInvoke1(delegate { toolStripStatusLabel1.Text = szUrl + " 采集失败：" + ex.Message; });
+                    BeginInvokeIfOpen(delegate { toolStripStatusLabel1.Text = szUrl + " 采集失败：" + ex.Message; });
                     continue;
                 }
-                BeginInvoke1(delegate { OnGatherOnePage(args); });
+                BeginInvokeIfOpen(delegate { OnGatherOnePage(args); });
             }
-            BeginInvoke1(delegate { toolStripStatusLabel1.Text = "采集完成，共 " + m_nFound + " 个邮箱地址"; });
+            BeginInvokeIfOpen(delegate { toolStripStatusLabel1.Text = "采集完成，共 " + m_nFound + " 个邮箱地址"; });
         }
 
         /// <summary>
@@ -323,7 +323,7 @@ namespace GatherNumber
         /// <summary>
         /// 窗口关闭后不再交给窗口线程
         /// </summary>
-        private void BeginInvoke1(MethodInvoker method)
+        private void BeginInvokeIfOpen(MethodInvoker method)
         {
             if (!m_bClosing)
                 BeginInvoke(method);
